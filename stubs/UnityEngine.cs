@@ -137,7 +137,7 @@ namespace UnityEngine
             t.localRotation = source.transform.localRotation;
             map[source] = go;
             map[source.transform] = t;
-            foreach (var c in source.components) map[c] = go.Add(c.GetType());
+            foreach (var c in source.components) map[c] = go.AddComponent(c.GetType());
             foreach (var child in children) Copy(child, t, map);
             return go;
         }
@@ -169,11 +169,11 @@ namespace UnityEngine
         public static GameObject Find(string name) =>
             Engine.objects.FirstOrDefault(o => o.name == name && o.activeInHierarchy);
 
-        public T AddComponent<T>() where T : Component => (T)Add(typeof(T));
+        public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
         public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
-        internal Component Add(Type type)
+        public Component AddComponent(Type type)
         {
             var c = (Component)Activator.CreateInstance(type, true);
             c.gameObject = this;

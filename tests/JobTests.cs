@@ -6,31 +6,43 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
+/// <summary>
+/// One test a job of the game, each through the example's scenes and the player's commands.
+/// </summary>
 public class JobTests
 {
+    readonly StringWriter output = new StringWriter();
+
+    public JobTests()
+    {
+        Scenes.Register();
+        (Speed.nspeed, Theme.ntheme, AudioListener.volume) = (0, 0, 1);
+        Engine.quitting = false;
+        Console.SetOut(output);
+    }
+
+    static void Play(params string[] commands)
+    {
+        foreach (var command in commands) Program.Command(command);
+    }
+
+    static void Desktop(int theme, int speed)
+    {
+        (Theme.ntheme, Speed.nspeed) = (theme, speed);
+        Engine.Load("Desktop");
+    }
+
+    int Printed(string line) => output.ToString().Split('\n').Count(l => l == line);
+
+    static int Copies(string name, string parent) =>
+        Engine.objects.Count(o => o.name == name + "(Clone)" && o.transform.parent?.gameObject.name == parent);
+
     [Fact]
     public void ErrorStormCopiesTheThemesWindowEverySpeedSeconds()
     {
-        Engine.scenes["Storm"] = () =>
-        {
-            var windows = new GameObject("windows");
-            var ram = new GameObject("ErrorRAM");
-            ram.transform.parent = windows.transform;
-            var spawner = new GameObject("errorSpawner").AddComponent<errorSpawner>();
-            spawner.errorAudio = spawner.gameObject.AddComponent<AudioSource>();
-            spawner.audioRAM = new AudioClip { name = "RAM" };
-            spawner.canvasMain = windows;
-            spawner.errorWindowRAM = ram;
-        };
-        Theme.ntheme = 2;
-        Speed.nspeed = 1;
-        AudioListener.volume = 1;
-        var output = new StringWriter();
-        Console.SetOut(output);
-        Engine.Load("Storm");
-        Engine.Run(3.5f);
-        var windowsObject = GameObject.Find("windows");
-        Assert.Equal(3, Engine.objects.Count(o => o.name == "ErrorRAM(Clone)" && o.transform.parent == windowsObject.transform));
-        Assert.Equal(3, output.ToString().Split('\n').Count(l => l == "sound: RAM"));
+        Desktop(theme: 2, speed: 1);
+        Play("wait 3.5");
+        Assert.Equal(3, Copies("ErrorRAM", "windows"));
+        Assert.Equal(3, Printed("sound: RAM"));
     }
 }
