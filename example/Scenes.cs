@@ -101,7 +101,9 @@ public static class Scenes
         var emojiExe = Make("EmojiVirusExe", canvas, false).AddComponent<emojivirus>();
         (emojiExe.emoji_virus, emojiExe.emojivirusexe) = (emojiVirus, false);
         var emoji = emojiVirus.AddComponent<emojivirus>();
-        (emoji.emoji_virus, emoji.spawnemoji, emoji.spawnhere, emoji.audioSource, emoji.audioClip) = (emojiVirus, Make("emoji", emojiVirus), windows, audio, Clip("Emoji"));
+        emoji.emoji_virus = emojiVirus;
+        (emoji.spawnemoji, emoji.spawnhere, emoji.audioSource, emoji.audioClip) = (Make("emoji", emojiVirus), windows, audio, Clip("Emoji"));
+        (emojiExe.spawnemoji, emojiExe.spawnhere, emojiExe.audioSource, emojiExe.audioClip) = (emoji.spawnemoji, windows, audio, emoji.audioClip);
 
         var jpn = Make("JpnVirus", canvas, false).AddComponent<jpn_virus>();
         (jpn.virus_jpn, jpn.spawn_jpn_virus, jpn.spawnhere, jpn.audioSource, jpn.audioClip) = (jpn.gameObject, Make("jpn", jpn.gameObject), windows, audio, Clip("Jpn"));

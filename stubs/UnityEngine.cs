@@ -54,9 +54,9 @@ namespace UnityEngine
             foreach (var b in Behaviours(live).Where(b => b.started).ToArray()) Call(b, "FixedUpdate");
             foreach (var b in Behaviours(live).Where(b => b.started).ToArray()) Call(b, "Update");
             foreach (var r in routines.ToArray())
-                if (!r.done && r.waitFrame < frame && now >= r.due - 1e-9) r.Resume();
+                if (!r.done && r.waitFrame < frame && now >= r.due - 1e-5) r.Resume();
             routines.RemoveAll(r => r.done);
-            foreach (var d in destroys.Where(d => now >= d.due - 1e-9).ToArray())
+            foreach (var d in destroys.Where(d => now >= d.due - 1e-5).ToArray())
             {
                 destroys.Remove(d);
                 foreach (var go in objects.Where(o => o.transform.IsUnder(d.go.transform)).ToArray())
