@@ -14,7 +14,7 @@ namespace UnityEngine
     /// </summary>
     public static class Engine
     {
-        public const double step = 0.02;
+        const double step = 0.02;
         public static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         public static readonly List<GameObject> objects = new List<GameObject>();
         public static string scene;
@@ -42,7 +42,7 @@ namespace UnityEngine
             for (var n = (int)Math.Round(seconds / step); n > 0 && !quitting; n--) Frame();
         }
 
-        public static void Frame()
+        static void Frame()
         {
             frame++;
             var live = objects.ToArray();
@@ -75,7 +75,7 @@ namespace UnityEngine
         }
 
         static IEnumerable<MonoBehaviour> Behaviours(GameObject[] live) =>
-            live.Where(go => !go.destroyed && go.activeInHierarchy).SelectMany(go => go.components.OfType<MonoBehaviour>());
+            live.Where(go => go.activeInHierarchy).SelectMany(go => go.components.OfType<MonoBehaviour>());
 
         internal static object Call(MonoBehaviour b, string name)
         {
