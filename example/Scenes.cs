@@ -101,12 +101,11 @@ public static class Scenes
         var emojiExe = Make("EmojiVirusExe", canvas, false).AddComponent<emojivirus>();
         (emojiExe.emoji_virus, emojiExe.emojivirusexe) = (emojiVirus, false);
         var emoji = emojiVirus.AddComponent<emojivirus>();
-        emoji.emoji_virus = emojiVirus;
         (emoji.spawnemoji, emoji.spawnhere, emoji.audioSource, emoji.audioClip) = (Make("emoji", emojiVirus), windows, audio, Clip("Emoji"));
         (emojiExe.spawnemoji, emojiExe.spawnhere, emojiExe.audioSource, emojiExe.audioClip) = (emoji.spawnemoji, windows, audio, emoji.audioClip);
 
         var jpn = Make("JpnVirus", canvas, false).AddComponent<jpn_virus>();
-        (jpn.virus_jpn, jpn.spawn_jpn_virus, jpn.spawnhere, jpn.audioSource, jpn.audioClip) = (jpn.gameObject, Make("jpn", jpn.gameObject), windows, audio, Clip("Jpn"));
+        (jpn.spawn_jpn_virus, jpn.spawnhere, jpn.audioSource, jpn.audioClip) = (Make("jpn", jpn.gameObject), windows, audio, Clip("Jpn"));
 
         var ransom = Make("WannaCry", canvas, false);
         var wannacry = ransom.AddComponent<wannacry>();
@@ -136,8 +135,7 @@ public static class Scenes
             (startMenu, ie, searchbar, taskbar, notepad, memz.gameObject, Make("dupeScreen", wallpaper));
         (memz.audioDefault, memz.audioRAM, memz.audioW10, memz.audioSelfdestruct, memz.audioEndHumanity, memz.audioCake) =
             (clips[0], clips[1], clips[2], clips[3], clips[4], clips[5]);
-        (memz.errorSound, memz.errorSound2, memz.errorSound3, memz.errorSound4, memz.errorSound5) =
-            (Clip("Error1"), Clip("Error2"), Clip("Error3"), Clip("Error4"), Clip("Error5"));
+        (memz.errorSound, memz.errorSound2, memz.errorSound3, memz.errorSound4) = (Clip("Error1"), Clip("Error2"), Clip("Error3"), Clip("Error4"));
 
         var glitch = Make("glitch", canvas).AddComponent<glitch>();
         (glitch.xp, glitch.canvas, glitch.windows) = (Make("xp", canvas).AddComponent<Image>(), canvas.AddComponent<Canvas>(), windows);
