@@ -126,6 +126,16 @@ namespace UnityEngine
             return (T)map[original];
         }
 
+        /// <summary>The copy is placed at a world position, under parent when one is given.</summary>
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent = null) where T : Object
+        {
+            var copy = Instantiate(original, parent);
+            var t = copy is Component c ? c.transform : ((GameObject)(Object)copy).transform;
+            t.position = position;
+            t.localRotation = rotation;
+            return copy;
+        }
+
         static GameObject Copy(GameObject source, Transform parent, Dictionary<Object, Object> map)
         {
             var children = Engine.objects.Where(o => o.transform.parentTransform == source.transform).ToArray();
@@ -266,6 +276,8 @@ namespace UnityEngine
     public struct Quaternion
     {
         public Vector3 eulerAngles;
+
+        public static Quaternion identity => new Quaternion();
 
         public static Quaternion Euler(float x, float y, float z) => new Quaternion { eulerAngles = new Vector3(x, y, z) };
     }
