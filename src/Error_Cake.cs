@@ -62,11 +62,10 @@ public class Error_Cake : MonoBehaviour
             audioSource.clip = audioClip;
             audioSource.Play();
 
-            // Moves this spawner, not the window made below.
+            // Moves this spawner; the window below is made at its position.
             transform.localPosition = new Vector3(Random.Range(-750, 750), Random.Range(-450, 450), 0f);
 
-            Instantiate(spawnwindow);
-            spawnwindow.transform.parent = spawnhere.transform;
+            Instantiate(spawnwindow, transform.position, Quaternion.identity, spawnhere.transform);
         }
         
     }

@@ -63,11 +63,10 @@ public class Error_EndHumanity : MonoBehaviour
             audioSource.clip = audioClip;
             audioSource.Play();
 
-            // Repositions this spawner; the window is created after it.
+            // Repositions this spawner; the window is created there, under spawnhere.
             transform.localPosition = new Vector3(Random.Range(-750, 750), Random.Range(-450, 450), 0f);
 
-            Instantiate(spawnwindow);
-            spawnwindow.transform.parent = spawnhere.transform;
+            Instantiate(spawnwindow, transform.position, Quaternion.identity, spawnhere.transform);
         }
         
     }

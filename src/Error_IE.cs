@@ -64,8 +64,7 @@ public class Error_IE : MonoBehaviour
             // Narrower range than the other spawners: x runs -533 to 532 and y -415 to 414.
             transform.localPosition = new Vector3(Random.Range(-533, 533), Random.Range(-415, 415), 0f);
 
-            Instantiate(spawnwindow);
-            spawnwindow.transform.parent = spawnhere.transform;
+            Instantiate(spawnwindow, transform.position, Quaternion.identity, spawnhere.transform);
         }
         
     }

@@ -60,10 +60,9 @@ public class Error_Win : MonoBehaviour
             audioSource.clip = audioClip;
             audioSource.Play();
 
-            // This moves this object, not the clone, within ±750 by ±450 local units.
+            // This moves this object within ±750 by ±450 local units; the window is made there.
             transform.localPosition = new Vector3(Random.Range(-750, 750), Random.Range(-450, 450), 0);
-            Instantiate(spawnwindow);
-            spawnwindow.transform.parent = spawnhere.transform;
+            Instantiate(spawnwindow, transform.position, Quaternion.identity, spawnhere.transform);
         }
 
     }

@@ -51,12 +51,10 @@ public class Spawner : MonoBehaviour {
         {
             audioSource.clip = audioClip;
             audioSource.Play();
-            // The spawner itself moves to a random local position before the window is
-            // instantiated.
+            // The spawner itself moves to a random local position, and the window is
+            // instantiated there, under spawnhere.
             transform.localPosition = new Vector3(Random.Range(-700, 700), Random.Range(-400, 400), 0);
-            Instantiate(spawnwindow);
-            // This reparents the prefab reference, not the instance Instantiate returned.
-            spawnwindow.transform.parent = spawnhere.transform;
+            Instantiate(spawnwindow, transform.position, Quaternion.identity, spawnhere.transform);
         }
     }
 }

@@ -20,6 +20,6 @@ public class SpawnerDelayed : MonoBehaviour {
             audioSource.clip = audioClip;
             audioSource.Play();
             transform.localPosition = new Vector3(Random.Range(-480, 480), Random.Range(-230, 230), 0);
-            Instantiate(spawnwindow);
+            Instantiate(spawnwindow, transform.position, Quaternion.identity);
     }
 }

@@ -32,11 +32,10 @@ public class emojivirus : MonoBehaviour
     {
         audioSource.clip = audioClip;
         audioSource.Play();
-        // This moves the spawner itself, not the new clone.
+        // This moves the spawner itself; the clone is made at its position.
         transform.localPosition = new Vector3(Random.Range(-900, 900), Random.Range(-450, 460), 0f);
 
-        Instantiate(spawnemoji);
-        spawnemoji.transform.parent = spawnhere.transform;
+        Instantiate(spawnemoji, transform.position, Quaternion.identity, spawnhere.transform);
 
 
 

@@ -35,7 +35,6 @@ public class jpn_virus : MonoBehaviour
         audioSource.Play();
 
         transform.localPosition = new Vector3(Random.Range(-900, 900), Random.Range(-450, 460), 0);
-        Instantiate(spawn_jpn_virus);
-        spawn_jpn_virus.transform.parent = spawnhere.transform;
+        Instantiate(spawn_jpn_virus, transform.position, Quaternion.identity, spawnhere.transform);
     }
 }

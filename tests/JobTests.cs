@@ -152,7 +152,7 @@ public class JobTests
         Desktop(theme: 8, speed: 1);
         Play("wait 4.5");
         var copies = Engine.objects.Where(o => o.name.EndsWith("(Clone)") && o.transform.parent?.gameObject.name == "windows");
-        Assert.Equal(4, copies.Count());
+        Assert.Equal(5, copies.Count());
         Assert.DoesNotContain(copies, o => o.name == "ErrorIE(Clone)");
         Assert.InRange(Theme.ntheme, 1, 6);
     }
@@ -171,13 +171,19 @@ public class JobTests
     [Fact]
     public void AOneShotSpawnerMakesOneWindowForItsThemeOnly()
     {
-        Desktop(theme: 6, speed: 4);
-        Play("wait 0.9");
-        Assert.Equal(0, Copies("ErrorCake", null));
-        Play("wait 0.2");
-        Assert.Equal(1, Copies("ErrorCake", null));
-        Assert.Equal(1, Printed("sound: Cake"));
-        Assert.Single(Engine.objects, o => o.name.EndsWith("(Clone)") && o.transform.parent == null);
+        var themes = new[] { "Default", "RAM", "W10", "Selfdestruct", "EndHumanity", "Cake", "IE" };
+        for (var theme = 1; theme <= 7; theme++)
+        {
+            var name = themes[theme - 1];
+            Desktop(theme, speed: 4);
+            Play("wait 0.9");
+            Assert.Equal(0, Copies("Error" + name, "windows"));
+            Play("wait 0.2");
+            Assert.Equal(1, Copies("Error" + name, "windows"));
+            Assert.Equal(At("spawners"), At("Error" + name + "(Clone)"));
+            Assert.Equal(1, Printed("sound: " + name));
+            Assert.Single(Engine.objects, o => o.name.EndsWith("(Clone)"));
+        }
     }
 
     [Fact]
@@ -192,6 +198,7 @@ public class JobTests
         Assert.Equal(0, Copies("ErrorEndHumanity", null));
         Play("wait 14.2");
         Assert.Equal(1, Copies("ErrorEndHumanity", null));
+        Assert.Equal(At("spawners"), At("ErrorEndHumanity(Clone)"));
         Assert.Equal(1, Printed("sound: EndHumanity"));
     }
 
@@ -332,11 +339,12 @@ public class JobTests
     {
         Desktop(theme: 9, speed: 1);
         Play("click InternetExplorer install_emojivirus", "wait 0.5", "click EmojiVirusExe launch_emoji_virus", "wait 0.5");
-        Assert.Equal(0, Copies("emoji", null));
+        Assert.Equal(0, Copies("emoji", "windows"));
         Play("click EmojiVirusExe launch_emoji_virus_exe", "wait 0.2");
-        Assert.Equal(0, Copies("emoji", null));
+        Assert.Equal(0, Copies("emoji", "windows"));
         Play("wait 0.04");
-        Assert.Equal(1, Copies("emoji", null));
+        Assert.Equal(1, Copies("emoji", "windows"));
+        Assert.Equal(At("EmojiVirus"), At("emoji(Clone)"));
         Assert.Equal(1, Printed("sound: Emoji"));
     }
 
@@ -345,9 +353,10 @@ public class JobTests
     {
         Desktop(theme: 9, speed: 1);
         Play("click InternetExplorer install_jpnvirus", "click JpnVirus launch_jpn_virus", "wait 0.3");
-        Assert.Equal(0, Copies("jpn", null));
+        Assert.Equal(0, Copies("jpn", "windows"));
         Play("wait 0.02");
-        Assert.Equal(1, Copies("jpn", null));
+        Assert.Equal(1, Copies("jpn", "windows"));
+        Assert.Equal(At("JpnVirus"), At("jpn(Clone)"));
         Assert.Equal(1, Printed("sound: Jpn"));
     }
 
