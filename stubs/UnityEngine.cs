@@ -130,7 +130,7 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent = null) where T : Object
         {
             var copy = Instantiate(original, parent);
-            var t = copy is Component c ? c.transform : ((GameObject)(Object)copy).transform;
+            var t = ((GameObject)(Object)copy).transform;
             t.position = position;
             t.localRotation = rotation;
             return copy;
